@@ -78,13 +78,13 @@ namespace KNmPlcovWCF
 
 		public void AsignaEmpresa(object[] pDataIN) { }
 
-		public int EjecutarSQL(object[] pDataIN, out object[] pDataOUT, out string pStError) { return Generic(pDataIN, out pDataOUT) + Ok(out pStError); }
+		public int EjecutarSQL(object[] pDataIN, out object[] pDataOUT, out string pStError) { return Echo(pDataIN, out pDataOUT, out pStError); }
 
-		public int Procesar(object[] pDataIn, out object[] pDataOut, out string pStError) { return Generic(pDataIn, out pDataOut) + Ok(out pStError); }
+		public int Procesar(object[] pDataIn, out object[] pDataOut, out string pStError) { return Echo(pDataIn, out pDataOut, out pStError); }
 
-		public int Progreso(object[] pDataIn, out object[] pDataOut, out string pStError) { return Generic(pDataIn, out pDataOut) + Ok(out pStError); }
+		public int Progreso(object[] pDataIn, out object[] pDataOut, out string pStError) { return Echo(pDataIn, out pDataOut, out pStError); }
 
-		private static int Ok(out string pStError) { pStError = ""; return 0; }
+		private static int Echo(object[] pDataIN, out object[] pDataOUT, out string pStError) { pDataOUT = pDataIN; pStError = ""; return 0; }
 
 		internal static string Show(object value)
 		{
