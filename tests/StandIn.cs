@@ -42,13 +42,13 @@ public sealed class StandIn : IDisposable
 		process.WaitForExit();
 	}
 
-	// The stand-in's line that holds text, waited for.
-	public string Line(string text)
+	// Waits for the stand-in to print a line that holds text.
+	public void Line(string text)
 	{
 		for (var waited = 0; waited < 30000; waited += 50, Thread.Sleep(50))
 			lock (lines)
-				if (lines.Find(l => l.Contains(text)) is string line)
-					return line;
+				if (lines.Exists(l => l.Contains(text)))
+					return;
 		throw new TimeoutException("the stand-in printed no line with " + text);
 	}
 
