@@ -125,9 +125,9 @@ namespace KNmPlcovBD
         {
             try
             {
-                object AS_ApplyUpdates = com.AS_ApplyUpdates(ProviderName, Delta, 
+                var valor = com.AS_ApplyUpdates(ProviderName, Delta,
                     MaxErrors, out ErrorCount, ref OwnerData);
-                return (AS_ApplyUpdates == null ? DBNull.Value : (AS_ApplyUpdates));
+                return (valor == null ? DBNull.Value : (valor));
             }
             catch (System.ServiceModel.FaultException f)
             {
@@ -137,14 +137,14 @@ namespace KNmPlcovBD
             {
                 InicializaServer();
                 var valor = com.AS_ApplyUpdates(ProviderName, Delta,
-                    MaxErrors, out ErrorCount, ref OwnerData); ;
+                    MaxErrors, out ErrorCount, ref OwnerData);
                 return (valor == null ? DBNull.Value : (valor));
             }
             catch (TimeoutException t)
             {
                 InicializaServer();
                 var valor = com.AS_ApplyUpdates(ProviderName, Delta,
-                    MaxErrors, out ErrorCount, ref OwnerData); ;
+                    MaxErrors, out ErrorCount, ref OwnerData);
                 return (valor == null ? DBNull.Value : (valor));
             }
             catch (Exception e)
