@@ -133,14 +133,14 @@ namespace KNmPlcovBD
             {
                 throw new System.Runtime.InteropServices.COMException(f.Message);
             }
-            catch (System.ServiceModel.CommunicationException ccomm)
+            catch (System.ServiceModel.CommunicationException)
             {
                 InicializaServer();
                 var valor = com.AS_ApplyUpdates(ProviderName, Delta,
                     MaxErrors, out ErrorCount, ref OwnerData);
                 return (valor == null ? DBNull.Value : (valor));
             }
-            catch (TimeoutException t)
+            catch (TimeoutException)
             {
                 InicializaServer();
                 var valor = com.AS_ApplyUpdates(ProviderName, Delta,
@@ -178,7 +178,7 @@ namespace KNmPlcovBD
             {
                 throw new System.Runtime.InteropServices.COMException(f.Message);
             }
-            catch (System.ServiceModel.CommunicationException ccomm)
+            catch (System.ServiceModel.CommunicationException)
             {
                 InicializaServer();
                 var resultado = com.AS_GetRecords(ProviderName, Count, out RecsOut, Options,
@@ -187,7 +187,7 @@ namespace KNmPlcovBD
                 Params = "";
                 return resultado;
             }
-            catch (TimeoutException t)
+            catch (TimeoutException)
             {
                 InicializaServer();
                 var resultado = com.AS_GetRecords(ProviderName, Count, out RecsOut, Options,
@@ -217,7 +217,7 @@ namespace KNmPlcovBD
             {
                 throw new System.Runtime.InteropServices.COMException(f.Message);
             }
-            catch (System.ServiceModel.CommunicationException ccomm)
+            catch (System.ServiceModel.CommunicationException)
             {
                 InicializaServer();
                 return com.AS_DataRequest(ProviderName, param);
@@ -242,7 +242,7 @@ namespace KNmPlcovBD
             {
                 throw new System.Runtime.InteropServices.COMException(f.Message);
             }
-            catch (System.ServiceModel.CommunicationException ccomm)
+            catch (System.ServiceModel.CommunicationException)
             {
                 InicializaServer();
                 return com.AS_GetProviderNames();
@@ -268,7 +268,7 @@ namespace KNmPlcovBD
             {
                 throw new System.Runtime.InteropServices.COMException(f.Message);
             }
-            catch (System.ServiceModel.CommunicationException ccomm)
+            catch (System.ServiceModel.CommunicationException)
             {
                 InicializaServer();
                 return com.AS_GetParams(ProviderName, ref OwnerData);
@@ -294,7 +294,7 @@ namespace KNmPlcovBD
             {
                 throw new System.Runtime.InteropServices.COMException(f.Message);
             }
-            catch (System.ServiceModel.CommunicationException ccomm)
+            catch (System.ServiceModel.CommunicationException)
             {
                 InicializaServer();
                 return com.AS_RowRequest(ProviderName, Row, RequestType, ref OwnerData);
@@ -541,7 +541,7 @@ namespace KNmPlcovBD
             {
                 throw new System.Runtime.InteropServices.COMException(f.Message);
             }
-            catch (System.ServiceModel.CommunicationException ccomm)
+            catch (System.ServiceModel.CommunicationException)
             {
                 InicializaServer();
                 Object[] param = (Object[])pDataIN;
@@ -551,7 +551,7 @@ namespace KNmPlcovBD
                 pDataOUT = dataOUT;
                 return resultado;
             }
-            catch (TimeoutException t)
+            catch (TimeoutException)
             {
                 InicializaServer();
                 Object[] param = (Object[])pDataIN;
@@ -616,7 +616,7 @@ namespace KNmPlcovBD
             {
                 throw new System.Runtime.InteropServices.COMException(f.Message);
             }
-            catch (System.ServiceModel.CommunicationException ccomm)
+            catch (System.ServiceModel.CommunicationException)
             {
                 InicializaServer();
                 Object[] param = (Object[])pDataIn;
@@ -626,7 +626,7 @@ namespace KNmPlcovBD
                 pDataOut = dataOUT;
                 return resultado;
             }
-            catch (TimeoutException t)
+            catch (TimeoutException)
             {
                 InicializaServer();
                 Object[] param = (Object[])pDataIn;
