@@ -479,8 +479,7 @@ namespace KNmPlcovBD
             try
             {
                 Object[] pDataINPaso = (Object[])pDataIN;
-                int resultado = com.GenerarRMT(pDataINPaso);
-                return resultado;
+                return com.GenerarRMT(pDataINPaso);
             }
             catch (System.ServiceModel.FaultException f)
             {
