@@ -645,13 +645,13 @@ namespace KNmPlcovBD
         {
             if (com != null)
             {
-                if (((System.ServiceModel.Channels.IChannel)(com)).State == System.ServiceModel.CommunicationState.Faulted)
+                if (((System.ServiceModel.Channels.IChannel)com).State == System.ServiceModel.CommunicationState.Faulted)
                 {
-                    ((System.ServiceModel.Channels.IChannel)(com)).Abort();
+                    ((System.ServiceModel.Channels.IChannel)com).Abort();
                 }
                 else
                 {
-                    ((System.ServiceModel.ICommunicationObject)(com)).Close();
+                    ((System.ServiceModel.ICommunicationObject)com).Close();
                 }
             }
         }
